@@ -7,6 +7,227 @@ namespace nfse_galrino {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class ConsultarNfseFaixaEnvio1 {
+        
+        [MessageBodyMemberAttribute(Namespace="http://shad.galrino.com.br/schemas/iss/nfse_v2_03.xsd", Order=0)]
+        public ConsultarNfseFaixaEnvio ConsultarNfseFaixaEnvio;
+        
+        public ConsultarNfseFaixaEnvio1() {
+        }
+        
+        public ConsultarNfseFaixaEnvio1(ConsultarNfseFaixaEnvio ConsultarNfseFaixaEnvio) {
+            this.ConsultarNfseFaixaEnvio = ConsultarNfseFaixaEnvio;
+        }
+    }
+    
+    [MessageContractAttribute(IsWrapped=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class ConsultarNfseFaixaResposta1 {
+        
+        [MessageBodyMemberAttribute(Namespace="http://shad.galrino.com.br/schemas/iss/nfse_v2_03.xsd", Order=0)]
+        public ConsultarNfseFaixaResposta ConsultarNfseFaixaResposta;
+        
+        public ConsultarNfseFaixaResposta1() {
+        }
+        
+        public ConsultarNfseFaixaResposta1(ConsultarNfseFaixaResposta ConsultarNfseFaixaResposta) {
+            this.ConsultarNfseFaixaResposta = ConsultarNfseFaixaResposta;
+        }
+    }
+    
+    [MessageContractAttribute(IsWrapped=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class CancelarNfseEnvio1 {
+        
+        [MessageBodyMemberAttribute(Namespace="http://shad.galrino.com.br/schemas/iss/nfse_v2_03.xsd", Order=0)]
+        public CancelarNfseEnvio CancelarNfseEnvio;
+        
+        public CancelarNfseEnvio1() {
+        }
+        
+        public CancelarNfseEnvio1(CancelarNfseEnvio CancelarNfseEnvio) {
+            this.CancelarNfseEnvio = CancelarNfseEnvio;
+        }
+    }
+    
+    [MessageContractAttribute(IsWrapped=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class CancelarNfseResposta1 {
+        
+        [MessageBodyMemberAttribute(Namespace="http://shad.galrino.com.br/schemas/iss/nfse_v2_03.xsd", Order=0)]
+        public CancelarNfseResposta CancelarNfseResposta;
+        
+        public CancelarNfseResposta1() {
+        }
+        
+        public CancelarNfseResposta1(CancelarNfseResposta CancelarNfseResposta) {
+            this.CancelarNfseResposta = CancelarNfseResposta;
+        }
+    }
+    
+    [MessageContractAttribute(IsWrapped=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class EnviarLoteRpsEnvio1 {
+        
+        [MessageBodyMemberAttribute(Namespace="http://shad.galrino.com.br/schemas/iss/nfse_v2_03.xsd", Order=0)]
+        public EnviarLoteRpsEnvio EnviarLoteRpsEnvio;
+        
+        public EnviarLoteRpsEnvio1() {
+        }
+        
+        public EnviarLoteRpsEnvio1(EnviarLoteRpsEnvio EnviarLoteRpsEnvio) {
+            this.EnviarLoteRpsEnvio = EnviarLoteRpsEnvio;
+        }
+    }
+    
+    [MessageContractAttribute(IsWrapped=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class EnviarLoteRpsResposta1 {
+        
+        [MessageBodyMemberAttribute(Namespace="http://shad.galrino.com.br/schemas/iss/nfse_v2_03.xsd", Order=0)]
+        public EnviarLoteRpsResposta EnviarLoteRpsResposta;
+        
+        public EnviarLoteRpsResposta1() {
+        }
+        
+        public EnviarLoteRpsResposta1(EnviarLoteRpsResposta EnviarLoteRpsResposta) {
+            this.EnviarLoteRpsResposta = EnviarLoteRpsResposta;
+        }
+    }
+    
+    [MessageContractAttribute(IsWrapped=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class ConsultarLoteRpsEnvio1 {
+        
+        [MessageBodyMemberAttribute(Namespace="http://shad.galrino.com.br/schemas/iss/nfse_v2_03.xsd", Order=0)]
+        public ConsultarLoteRpsEnvio ConsultarLoteRpsEnvio;
+        
+        public ConsultarLoteRpsEnvio1() {
+        }
+        
+        public ConsultarLoteRpsEnvio1(ConsultarLoteRpsEnvio ConsultarLoteRpsEnvio) {
+            this.ConsultarLoteRpsEnvio = ConsultarLoteRpsEnvio;
+        }
+    }
+    
+    [MessageContractAttribute(IsWrapped=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class ConsultarLoteRpsResposta1 {
+        
+        [MessageBodyMemberAttribute(Namespace="http://shad.galrino.com.br/schemas/iss/nfse_v2_03.xsd", Order=0)]
+        public ConsultarLoteRpsResposta ConsultarLoteRpsResposta;
+        
+        public ConsultarLoteRpsResposta1() {
+        }
+        
+        public ConsultarLoteRpsResposta1(ConsultarLoteRpsResposta ConsultarLoteRpsResposta) {
+            this.ConsultarLoteRpsResposta = ConsultarLoteRpsResposta;
+        }
+    }
+    
+    [MessageContractAttribute(IsWrapped=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class ConsultarNfseRpsEnvio1 {
+        
+        [MessageBodyMemberAttribute(Namespace="http://shad.galrino.com.br/schemas/iss/nfse_v2_03.xsd", Order=0)]
+        public ConsultarNfseRpsEnvio ConsultarNfseRpsEnvio;
+        
+        public ConsultarNfseRpsEnvio1() {
+        }
+        
+        public ConsultarNfseRpsEnvio1(ConsultarNfseRpsEnvio ConsultarNfseRpsEnvio) {
+            this.ConsultarNfseRpsEnvio = ConsultarNfseRpsEnvio;
+        }
+    }
+    
+    [MessageContractAttribute(IsWrapped=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class ConsultarNfseRpsResposta1 {
+        
+        [MessageBodyMemberAttribute(Namespace="http://shad.galrino.com.br/schemas/iss/nfse_v2_03.xsd", Order=0)]
+        public ConsultarNfseRpsResposta ConsultarNfseRpsResposta;
+        
+        public ConsultarNfseRpsResposta1() {
+        }
+        
+        public ConsultarNfseRpsResposta1(ConsultarNfseRpsResposta ConsultarNfseRpsResposta) {
+            this.ConsultarNfseRpsResposta = ConsultarNfseRpsResposta;
+        }
+    }
+    
+    [MessageContractAttribute(IsWrapped=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class EnviarLoteRpsSincronoEnvio1 {
+        
+        [MessageBodyMemberAttribute(Namespace="http://shad.galrino.com.br/schemas/iss/nfse_v2_03.xsd", Order=0)]
+        public EnviarLoteRpsSincronoEnvio EnviarLoteRpsSincronoEnvio;
+        
+        public EnviarLoteRpsSincronoEnvio1() {
+        }
+        
+        public EnviarLoteRpsSincronoEnvio1(EnviarLoteRpsSincronoEnvio EnviarLoteRpsSincronoEnvio) {
+            this.EnviarLoteRpsSincronoEnvio = EnviarLoteRpsSincronoEnvio;
+        }
+    }
+    
+    [MessageContractAttribute(IsWrapped=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class EnviarLoteRpsSincronoResposta1 {
+        
+        [MessageBodyMemberAttribute(Namespace="http://shad.galrino.com.br/schemas/iss/nfse_v2_03.xsd", Order=0)]
+        public EnviarLoteRpsSincronoResposta EnviarLoteRpsSincronoResposta;
+        
+        public EnviarLoteRpsSincronoResposta1() {
+        }
+        
+        public EnviarLoteRpsSincronoResposta1(EnviarLoteRpsSincronoResposta EnviarLoteRpsSincronoResposta) {
+            this.EnviarLoteRpsSincronoResposta = EnviarLoteRpsSincronoResposta;
+        }
+    }
+    
+    [MessageContractAttribute(IsWrapped=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class ConsultarNfseServicoPrestadoEnvio1 {
+        
+        [MessageBodyMemberAttribute(Namespace="http://shad.galrino.com.br/schemas/iss/nfse_v2_03.xsd", Order=0)]
+        public ConsultarNfseServicoPrestadoEnvio ConsultarNfseServicoPrestadoEnvio;
+        
+        public ConsultarNfseServicoPrestadoEnvio1() {
+        }
+        
+        public ConsultarNfseServicoPrestadoEnvio1(ConsultarNfseServicoPrestadoEnvio ConsultarNfseServicoPrestadoEnvio) {
+            this.ConsultarNfseServicoPrestadoEnvio = ConsultarNfseServicoPrestadoEnvio;
+        }
+    }
+    
+    [MessageContractAttribute(IsWrapped=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     public class ConsultarNfseServicoPrestadoResposta1 {
         
         [MessageBodyMemberAttribute(Namespace="http://shad.galrino.com.br/schemas/iss/nfse_v2_03.xsd", Order=0)]

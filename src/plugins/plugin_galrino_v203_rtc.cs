@@ -173,7 +173,19 @@ namespace plugins
                 binding.Security.Mode = BasicHttpSecurityMode.None;
                 binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
                 EndpointAddress ad = new EndpointAddress("https://campinagrandedosul.iss.galrino.com.br:443/iss-ws/nfseService");
-                xmlRetorno = proxy.getServiceNfse().EnviarLoteRps(enviolote).ToString();
+                var result = proxy.getServiceNfse().EnviarLoteRps(enviolote);
+
+                ms = new MemoryStream(512000);
+                xser = new XmlSerializer(typeof(nfse_galrino.EnviarLoteRpsResposta));
+                xser.Serialize(ms, result);
+                ms.Seek(0, SeekOrigin.Begin);
+                b = new byte[ms.Length];
+                ms.Read(b, 0, (int)ms.Length);
+                resposta = Encoding.UTF8.GetString(b);
+
+                Log.WriteLine("RESPOSTA " + resposta);
+
+                xmlRetorno = resposta;
             }
 
 
@@ -415,17 +427,19 @@ namespace plugins
                     binding.Security.Mode = BasicHttpSecurityMode.None;
                     binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
                     EndpointAddress ad = new EndpointAddress("https://campinagrandedosul.iss.galrino.com.br:443/iss-ws/nfseService");
-                    xmlRetorno = proxy.getServiceNfse().ConsultarLoteRps(xEnvio).ToString();
+                    var result = proxy.getServiceNfse().ConsultarLoteRps(xEnvio);
 
                     ms = new MemoryStream(512000);
                     xser = new XmlSerializer(typeof(nfse_galrino.ConsultarLoteRpsResposta));
-                    xser.Serialize(ms, xmlRetorno);
+                    xser.Serialize(ms, result);
                     ms.Seek(0, SeekOrigin.Begin);
                     b = new byte[ms.Length];
                     ms.Read(b, 0, (int)ms.Length);
                     resposta = Encoding.UTF8.GetString(b);
 
                     Log.WriteLine("RESPOSTA " + resposta);
+
+                    xmlRetorno = resposta;
                 }
 
                 // The prefix is stripped so the tag lookups below match local names.
@@ -760,17 +774,19 @@ namespace plugins
                 binding.Security.Mode = BasicHttpSecurityMode.None;
                 binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
                 EndpointAddress ad = new EndpointAddress("https://campinagrandedosul.iss.galrino.com.br:443/iss-ws/nfseService");
-                xmlRetorno = proxy.getServiceNfse().ConsultarNfseFaixa(xEnvio).ToString();
+                var result = proxy.getServiceNfse().ConsultarNfseFaixa(xEnvio);
 
                 ms = new MemoryStream(512000);
                 xser = new XmlSerializer(typeof(nfse_galrino.ConsultarNfseFaixaResposta));
-                xser.Serialize(ms, xmlRetorno);
+                xser.Serialize(ms, result);
                 ms.Seek(0, SeekOrigin.Begin);
                 b = new byte[ms.Length];
                 ms.Read(b, 0, (int)ms.Length);
                 resposta = Encoding.UTF8.GetString(b);
 
                 Log.WriteLine("RESPOSTA " + resposta);
+
+                xmlRetorno = resposta;
 
             }
             
@@ -944,17 +960,19 @@ namespace plugins
                 ProxyNfse proxy = new ProxyNfse(validaRaizCert, CN_SERVIDOR, CERTIFICADO_SERVIDOR, SERIAL_SERVIDOR, certificado, url.Replace("-homologa", ""));
 
 
-                xmlRetorno = proxy.getServiceNfse().CancelarNfse(xEnvio).ToString();
+                var result = proxy.getServiceNfse().CancelarNfse(xEnvio);
 
                 ms = new MemoryStream(512000);
                 xser = new XmlSerializer(typeof(nfse_galrino.CancelarNfseResposta));
-                xser.Serialize(ms, xmlRetorno);
+                xser.Serialize(ms, result);
                 ms.Seek(0, SeekOrigin.Begin);
                 b = new byte[ms.Length];
                 ms.Read(b, 0, (int)ms.Length);
                 resposta = Encoding.UTF8.GetString(b);
 
                 Log.WriteLine("RESPOSTA " + resposta);
+
+                xmlRetorno = resposta;
                 
             }
 
