@@ -31,49 +31,41 @@ namespace integrador
             plugin.RetornaURLs(ref producao, ref homologacao);
             string Url(string ambiente) => args.Length > 3 ? args[3] : (ambiente == "p" ? producao : homologacao);
 
-            try
+            switch (operacao)
             {
-                switch (operacao)
-                {
-                    case "Versao":
-                        plugin.Versao(ref resposta);
-                        break;
-                    case "RetornaURLs":
-                        resposta = "producao: " + producao + Environment.NewLine + "homologacao: " + homologacao;
-                        break;
-                    case "EnviarLoteRps":
-                        BeltaroEnviarLoteRpsEnvio lote = Le<BeltaroEnviarLoteRpsEnvio>(pedido);
-                        plugin.BeltaroEnviarLoteRps(lote, Url(lote.Ambiente), null, ref resposta);
-                        break;
-                    case "EnviarLoteRpsSincrono":
-                        BeltaroEnviarLoteRpsEnvio loteSincrono = Le<BeltaroEnviarLoteRpsEnvio>(pedido);
-                        plugin.BeltaroEnviarLoteRpsSincrono(loteSincrono, Url(loteSincrono.Ambiente), null, 1, 0, ref resposta);
-                        break;
-                    case "ConsultarLoteRps":
-                        BeltaroConsultarLoteRpsEnvio consultaLote = Le<BeltaroConsultarLoteRpsEnvio>(pedido);
-                        plugin.BeltaroConsultarLoteRps(consultaLote, Url(consultaLote.Ambiente), null, ref resposta);
-                        break;
-                    case "ConsultarNfseRps":
-                        BeltaroConsultarNfseRpsEnvio consultaRps = Le<BeltaroConsultarNfseRpsEnvio>(pedido);
-                        plugin.BeltaroConsultarNfseRps(consultaRps, Url(consultaRps.Ambiente), null, ref resposta);
-                        break;
-                    case "ConsultarNfse":
-                        BeltaroConsultarNfseEnvio consultaNfse = Le<BeltaroConsultarNfseEnvio>(pedido);
-                        plugin.BeltaroConsultarNfse(consultaNfse, Url(consultaNfse.Ambiente), null, ref resposta);
-                        break;
-                    case "CancelarNfse":
-                        BeltaroCancelarNfseEnvio cancelamento = Le<BeltaroCancelarNfseEnvio>(pedido);
-                        plugin.BeltaroCancelarNfse(cancelamento, Url(cancelamento.Ambiente), null, ref resposta);
-                        break;
-                    default:
-                        Console.WriteLine("Operacao desconhecida: " + operacao);
-                        return 1;
-                }
-            }
-            catch (PedidoInvalidoException e)
-            {
-                Console.WriteLine(e.Message);
-                return 1;
+                case "Versao":
+                    plugin.Versao(ref resposta);
+                    break;
+                case "RetornaURLs":
+                    resposta = "producao: " + producao + Environment.NewLine + "homologacao: " + homologacao;
+                    break;
+                case "EnviarLoteRps":
+                    BeltaroEnviarLoteRpsEnvio lote = Le<BeltaroEnviarLoteRpsEnvio>(pedido);
+                    plugin.BeltaroEnviarLoteRps(lote, Url(lote.Ambiente), null, ref resposta);
+                    break;
+                case "EnviarLoteRpsSincrono":
+                    BeltaroEnviarLoteRpsEnvio loteSincrono = Le<BeltaroEnviarLoteRpsEnvio>(pedido);
+                    plugin.BeltaroEnviarLoteRpsSincrono(loteSincrono, Url(loteSincrono.Ambiente), null, 1, 0, ref resposta);
+                    break;
+                case "ConsultarLoteRps":
+                    BeltaroConsultarLoteRpsEnvio consultaLote = Le<BeltaroConsultarLoteRpsEnvio>(pedido);
+                    plugin.BeltaroConsultarLoteRps(consultaLote, Url(consultaLote.Ambiente), null, ref resposta);
+                    break;
+                case "ConsultarNfseRps":
+                    BeltaroConsultarNfseRpsEnvio consultaRps = Le<BeltaroConsultarNfseRpsEnvio>(pedido);
+                    plugin.BeltaroConsultarNfseRps(consultaRps, Url(consultaRps.Ambiente), null, ref resposta);
+                    break;
+                case "ConsultarNfse":
+                    BeltaroConsultarNfseEnvio consultaNfse = Le<BeltaroConsultarNfseEnvio>(pedido);
+                    plugin.BeltaroConsultarNfse(consultaNfse, Url(consultaNfse.Ambiente), null, ref resposta);
+                    break;
+                case "CancelarNfse":
+                    BeltaroCancelarNfseEnvio cancelamento = Le<BeltaroCancelarNfseEnvio>(pedido);
+                    plugin.BeltaroCancelarNfse(cancelamento, Url(cancelamento.Ambiente), null, ref resposta);
+                    break;
+                default:
+                    Console.WriteLine("Operacao desconhecida: " + operacao);
+                    return 1;
             }
 
             Console.WriteLine(resposta);
@@ -89,15 +81,10 @@ namespace integrador
             }
             catch (Exception e)
             {
-                throw new PedidoInvalidoException("Pedido ilegivel " + arquivo + ": " + (e.InnerException ?? e).Message);
+                Console.WriteLine("Pedido ilegivel " + arquivo + ": " + (e.InnerException ?? e).Message);
+                Environment.Exit(1);
+                return default(T);
             }
-        }
-    }
-
-    class PedidoInvalidoException : Exception
-    {
-        public PedidoInvalidoException(string mensagem) : base(mensagem)
-        {
         }
     }
 }
