@@ -483,12 +483,15 @@ namespace plugins
                                    "T00:00:00</DataEmissao><Status>1</Status></Rps><Competencia>" + dataEmissao[0].InnerText + "T00:00:00</Competencia></InfDeclaracaoPrestacaoServico></DeclaracaoPrestacaoServico></InfNfse></Nfse></CompNfse></ListaNfse></ConsultarLoteRpsResposta>";
 
                         // The access key is saved to "controle\<cnpj>.<invoice number>" relative
-                        // to the working directory. Cancellation later reads it from that file. A
-                        // failure here is only logged.
+                        // to the working directory, with the number as given to the host above and
+                        // trimmed as cancellation trims it. Cancellation later reads it from that
+                        // file. A failure here is only logged.
                         try
                         {
                             var chaveNFSE = chaveAcesso[0].InnerText;
-                            var strCNPJ = envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item + "." + numeroNfse[0].InnerText;
+                            var numeroArquivo = envio.Ambiente == "p" ? numeroNfse[0].InnerText : numeroNfse[0].InnerText.Substring(1);
+                            if (numeroArquivo.Trim().Length > 11) numeroArquivo = long.Parse(numeroArquivo.Substring(4)).ToString();
+                            var strCNPJ = envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item + "." + numeroArquivo;
                             Log.WriteLine("Chave Arq: " + strCNPJ);
 
                             // "controle" is a relative path, so the working directory of the host
@@ -662,9 +665,9 @@ namespace plugins
 
                     if (string.IsNullOrEmpty(strErro)) strErro = "E99";
                     if (string.IsNullOrEmpty(strMsgErro)) strMsgErro = "Mensagem de erro não informada pela prefeitura!";
-                    if (string.IsNullOrEmpty(strMsgSolucao)) strErro = strMsgErro;
+                    if (string.IsNullOrEmpty(strMsgSolucao)) strMsgSolucao = strMsgErro;
 
-                    xmlRetorno += "<MensagemRetorno><Codigo>" + resp2[0].InnerText + "</Codigo><Mensagem>" + resp3[0].InnerText + "</Mensagem><Correcao>" + resp4[0].InnerText + "</Correcao></MensagemRetorno>";
+                    xmlRetorno += "<MensagemRetorno><Codigo>" + strErro + "</Codigo><Mensagem>" + strMsgErro + "</Mensagem><Correcao>" + strMsgSolucao + "</Correcao></MensagemRetorno>";
 
                     Log.WriteLine("Resp:\r\n" + xmlRetorno);
 
@@ -1112,7 +1115,7 @@ namespace plugins
                 {
                     // When CarregaParamNumeroNotaPrefeitura is false, the number passes through
                     // retornaNumeroNfse; when it is true, it is kept as returned. The resulting
-                    // form also names the control file.
+                    // form, trimmed as cancellation trims it, also names the control file.
                     if (!FunGenericas.CarregaParamNumeroNotaPrefeitura(cnpj))
                     {
                         comp = FunGenericas.retornaNumeroNfse(numero[0].InnerText);
@@ -1137,8 +1140,11 @@ namespace plugins
                     var chaveAcc = documentoRetorno.GetElementsByTagName("ChaveAcesso", "*");
                     var chaveNFSE = chaveAcc[0].InnerText;
                     // The file name "<cnpj>.<invoice number>" must match the name
-                    // ConverteCancelarNfseEnvio builds, or cancellation cannot find the key.
-                    var strCNPJ = cnpj + "." + comp;
+                    // ConverteCancelarNfseEnvio builds, or cancellation cannot find the key, so
+                    // the number gets the same 11-character trimming.
+                    var numeroArquivo = comp;
+                    if (numeroArquivo.Trim().Length > 11) numeroArquivo = long.Parse(numeroArquivo.Substring(4)).ToString();
+                    var strCNPJ = cnpj + "." + numeroArquivo;
                     Log.WriteLine("Chave Arq: " + strCNPJ);
 
                     if (!System.IO.Directory.Exists(@"controle"))
@@ -1359,7 +1365,8 @@ namespace plugins
                 bool isRetidoCsll = false;
                 // Withholding only applies when the taker's document has more than 11 characters,
                 // meaning a CNPJ; an 11-digit CPF or a missing taker counts as an individual.
-                if (infOrig.Tomador.IdentificacaoTomador != null &&
+                if (infOrig.Tomador != null &&
+                    infOrig.Tomador.IdentificacaoTomador != null &&
                     infOrig.Tomador.IdentificacaoTomador.CpfCnpj != null &&
                     infOrig.Tomador.IdentificacaoTomador.CpfCnpj.Item != null &&
                     infOrig.Tomador.IdentificacaoTomador.CpfCnpj.Item.Length > 11)
@@ -2353,30 +2360,30 @@ namespace plugins
                     valorDest.ValorServicos = valorOrig.ValorServicos;
                     valorDest.ValorDeducoesSpecified = valorOrig.ValorDeducoesSpecified;
                     valorDest.ValorDeducoes = valorOrig.ValorDeducoes;
-                    valorDest.ValorPisSpecified = valorDest.ValorPisSpecified;
-                    valorDest.ValorPis = valorDest.ValorPis;
-                    valorDest.ValorCofinsSpecified = valorDest.ValorCofinsSpecified;
-                    valorDest.ValorCofins = valorDest.ValorCofins;
-                    valorDest.ValorInssSpecified = valorDest.ValorInssSpecified;
-                    valorDest.ValorInss = valorDest.ValorInss;
-                    valorDest.ValorIrSpecified = valorDest.ValorIrSpecified;
-                    valorDest.ValorIr = valorDest.ValorIr;
-                    valorDest.ValorCsllSpecified = valorDest.ValorCsllSpecified;
-                    valorDest.ValorCsll = valorDest.ValorCsll;
-                    valorDest.OutrasRetencoesSpecified = valorDest.OutrasRetencoesSpecified;
-                    valorDest.OutrasRetencoes = valorDest.OutrasRetencoes;
-                    valorDest.ValorIssSpecified = valorDest.ValorIssSpecified;
-                    valorDest.ValorIss = valorDest.ValorIss;
-                    valorDest.AliquotaSpecified = valorDest.AliquotaSpecified;
-                    valorDest.Aliquota = valorDest.Aliquota;
-                    valorDest.DescontoIncondicionadoSpecified = valorDest.DescontoIncondicionadoSpecified;
-                    valorDest.DescontoIncondicionado = valorDest.DescontoIncondicionado;
-                    valorDest.DescontoCondicionadoSpecified = valorDest.DescontoCondicionadoSpecified;
-                    valorDest.DescontoCondicionado = valorDest.DescontoCondicionado;
+                    valorDest.ValorPisSpecified = valorOrig.ValorPisSpecified;
+                    valorDest.ValorPis = valorOrig.ValorPis;
+                    valorDest.ValorCofinsSpecified = valorOrig.ValorCofinsSpecified;
+                    valorDest.ValorCofins = valorOrig.ValorCofins;
+                    valorDest.ValorInssSpecified = valorOrig.ValorInssSpecified;
+                    valorDest.ValorInss = valorOrig.ValorInss;
+                    valorDest.ValorIrSpecified = valorOrig.ValorIrSpecified;
+                    valorDest.ValorIr = valorOrig.ValorIr;
+                    valorDest.ValorCsllSpecified = valorOrig.ValorCsllSpecified;
+                    valorDest.ValorCsll = valorOrig.ValorCsll;
+                    valorDest.OutrasRetencoesSpecified = valorOrig.OutrasRetencoesSpecified;
+                    valorDest.OutrasRetencoes = valorOrig.OutrasRetencoes;
+                    valorDest.ValorIssSpecified = valorOrig.ValorIssSpecified;
+                    valorDest.ValorIss = valorOrig.ValorIss;
+                    valorDest.AliquotaSpecified = valorOrig.AliquotaSpecified;
+                    valorDest.Aliquota = valorOrig.Aliquota;
+                    valorDest.DescontoIncondicionadoSpecified = valorOrig.DescontoIncondicionadoSpecified;
+                    valorDest.DescontoIncondicionado = valorOrig.DescontoIncondicionado;
+                    valorDest.DescontoCondicionadoSpecified = valorOrig.DescontoCondicionadoSpecified;
+                    valorDest.DescontoCondicionado = valorOrig.DescontoCondicionado;
                 }
                 servicoDest.IssRetido = servicoOrig.IssRetido;
-                servicoDest.ResponsavelRetencaoSpecified = servicoDest.ResponsavelRetencaoSpecified;
-                servicoDest.ResponsavelRetencao = servicoDest.ResponsavelRetencao;
+                servicoDest.ResponsavelRetencaoSpecified = true;
+                servicoDest.ResponsavelRetencao = servicoOrig.ResponsavelRetencao;
 
                 servicoDest.Discriminacao = servicoOrig.Discriminacao;
                 servicoDest.CodigoMunicipio = servicoOrig.CodigoMunicipio;

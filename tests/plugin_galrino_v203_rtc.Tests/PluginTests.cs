@@ -70,10 +70,11 @@ namespace plugin_galrino_v203_rtc.Tests
             return resposta;
         }
 
-        private string ConsultaLote(string protocolo = "1")
+        private string ConsultaLote(string protocolo = "1", string ambiente = "p")
         {
             BeltaroConsultarLoteRpsEnvio envio = Pedido<BeltaroConsultarLoteRpsEnvio>("ConsultarLoteRps");
             envio.ConsultarLoteRpsEnvio.Protocolo = protocolo;
+            envio.Ambiente = ambiente;
             string resposta = "";
             Plugin.BeltaroConsultarLoteRps(envio, url, null, ref resposta);
             return resposta;
@@ -88,10 +89,11 @@ namespace plugin_galrino_v203_rtc.Tests
             return resposta;
         }
 
-        private string Cancela(string numero = "1")
+        private string Cancela(string numero = "1", string ambiente = "p")
         {
             BeltaroCancelarNfseEnvio envio = Pedido<BeltaroCancelarNfseEnvio>("CancelarNfse");
             envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.Numero = numero;
+            envio.Ambiente = ambiente;
             string resposta = "";
             Plugin.BeltaroCancelarNfse(envio, url, null, ref resposta);
             return resposta;
@@ -166,18 +168,22 @@ namespace plugin_galrino_v203_rtc.Tests
             Assert.Contains("<ConsultarNfseFaixaResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaNfse><CompNfse><Nfse><InfNfse><Numero>1</Numero>", faixa);
         }
 
+        // Outside production the lot query gives the host the number without its first character.
         [Theory]
-        [InlineData("nao")]
-        [InlineData("sim")]
-        public void CancelarNfse_apos_consulta_confirma_o_cancelamento(string certificado)
+        [InlineData("nao", "p")]
+        [InlineData("sim", "p")]
+        [InlineData("nao", "h")]
+        public void CancelarNfse_apos_consulta_confirma_o_cancelamento(string certificado, string ambiente)
         {
             Configura("enviaCertificadoPrefeitura", certificado);
-            Envia();
-            ConsultaLote();
+            BeltaroEnviarLoteRpsEnvio lote = Pedido<BeltaroEnviarLoteRpsEnvio>("EnviarLoteRps");
+            lote.Ambiente = ambiente;
+            Envia(lote);
+            Assert.Contains("<Numero>1</Numero>", ConsultaLote(ambiente: ambiente));
 
-            string resposta = Cancela();
+            string resposta = Cancela(ambiente: ambiente);
 
-            Assert.Contains("<IdentificacaoNfse><Numero>1</Numero><CpfCnpj><Cnpj>" + CNPJ + "</Cnpj></CpfCnpj><CodigoMunicipio>4303400</CodigoMunicipio></IdentificacaoNfse><CodigoCancelamento>1</CodigoCancelamento>", resposta);
+            Assert.Contains("<IdentificacaoNfse><Numero>" + (ambiente == "h" ? "H1" : "1") + "</Numero><CpfCnpj><Cnpj>" + CNPJ + "</Cnpj></CpfCnpj><CodigoMunicipio>4303400</CodigoMunicipio></IdentificacaoNfse><CodigoCancelamento>1</CodigoCancelamento>", resposta);
             Assert.Matches("<DataHora>" + DateTime.Today.ToString("yyyy-MM-dd") + "T\\d\\d:\\d\\d:\\d\\d</DataHora>", resposta);
         }
 
@@ -223,6 +229,10 @@ namespace plugin_galrino_v203_rtc.Tests
             Assert.Equal(new[] { pis == 1 ? 6.50M : 0, cofins == 1 ? 30.00M : 0, csll == 1 ? 10.00M : 0 }, new[] { cnpj.ValorPis, cnpj.ValorCofins, cnpj.ValorCsll });
             Assert.Equal(new[] { pis == 1 ? 0.65M : 0, cofins == 1 ? 3.00M : 0, csll == 1 ? 1.00M : 0 }, new[] { cnpj.AliquotaPis, cnpj.AliquotaCofins, cnpj.AliquotaCsll });
             Assert.Equal(new decimal[] { 2, 2, 2, 0, 0, 0 }, new decimal[] { cpf.RetidoPis, cpf.RetidoCofins, cpf.RetidoCsll, cpf.ValorPis, cpf.ValorCofins, cpf.ValorCsll });
+
+            envio.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Tomador = null;
+            nfse_galrino.tcValoresDeclaracaoServico semTomador = Converte(envio).Servico.Valores;
+            Assert.Equal(new decimal[] { 2, 2, 2, 0, 0, 0 }, new decimal[] { semTomador.RetidoPis, semTomador.RetidoCofins, semTomador.RetidoCsll, semTomador.ValorPis, semTomador.ValorCofins, semTomador.ValorCsll });
         }
 
         [Fact]
@@ -282,6 +292,20 @@ namespace plugin_galrino_v203_rtc.Tests
         }
 
         // Replies and error paths of the queries and the cancellation.
+
+        [Fact]
+        public void Resposta_tipada_da_consulta_por_rps_mantem_os_tributos()
+        {
+            Envia();
+            BeltaroConsultarNfseRpsEnvio envio = Pedido<BeltaroConsultarNfseRpsEnvio>("ConsultarNfseRps");
+            nfse_galrino.ConsultarNfseRpsResposta tipada = new proxy_galrino.ProxyNfse("", null, null, null, null, url).getServiceNfse()
+                .ConsultarNfseRps(galrino.ConverteConsultarNfseRpsEnvio(envio.ConsultarNfseRpsEnvio, envio, url));
+
+            tcDadosServico servico = ((tcCompNfse)galrino.ConverteConsultarNfseRpsResposta(tipada).Item).Nfse.InfNfse.DeclaracaoPrestacaoServico.InfDeclaracaoPrestacaoServico.Servico;
+
+            Assert.Equal(new[] { 6.50M, 30.00M, 10.00M, 2.00M }, new[] { servico.Valores.ValorPis, servico.Valores.ValorCofins, servico.Valores.ValorCsll, servico.Valores.Aliquota });
+            Assert.True(servico.Valores.ValorPisSpecified && servico.Valores.AliquotaSpecified && servico.ResponsavelRetencaoSpecified);
+        }
 
         [Fact]
         public void Lote_desconhecido_responde_situacao_3_com_a_mensagem_do_servico()
