@@ -169,10 +169,6 @@ namespace plugins
                 // host name.
                 ProxyNfse proxy = new ProxyNfse(validaRaizCert, CN_SERVIDOR, CERTIFICADO_SERVIDOR, SERIAL_SERVIDOR, certificado, url.Replace("-homologa", ""));
 
-                BasicHttpBinding binding = new BasicHttpBinding();
-                binding.Security.Mode = BasicHttpSecurityMode.None;
-                binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
-                EndpointAddress ad = new EndpointAddress("https://campinagrandedosul.iss.galrino.com.br:443/iss-ws/nfseService");
                 var result = proxy.getServiceNfse().EnviarLoteRps(enviolote);
 
                 ms = new MemoryStream(512000);
@@ -202,7 +198,6 @@ namespace plugins
             XmlNodeList resposeLoteRps = null;
             XmlNodeList dataRecebimento = null;
             XmlNodeList listadeerros = null;
-            XmlNodeList resp3 = null;
             XmlNodeList respMsg = null;
             try
             {
@@ -214,7 +209,6 @@ namespace plugins
                     dataRecebimento = documentoXmlResposta.GetElementsByTagName("DataRecebimento", "*");
 
                     listadeerros = documentoXmlResposta.GetElementsByTagName("MensagemRetorno", "*");
-                    resp3 = documentoXmlResposta.GetElementsByTagName("Codigo", "*");
                     respMsg = documentoXmlResposta.GetElementsByTagName("Mensagem", "*");
                 }
 
@@ -254,8 +248,7 @@ namespace plugins
                         }
                         else
                         {
-                            string msgRetornoTC = "";
-                            ConverteListaMensagemRetorno(listadeerros, out msgRetornoTC);
+                            ConverteListaMensagemRetorno(listadeerros, out string msgRetornoTC);
 
                             resposta = "<?xml version=\"1.0\" encoding=\"iso-8859-1\"?><EnviarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno>" + msgRetornoTC + "</ListaMensagemRetorno></EnviarLoteRpsResposta>";
                         }
@@ -281,10 +274,6 @@ namespace plugins
 
         public void BeltaroConsultarLoteRps(BeltaroConsultarLoteRpsEnvio envio, string url, X509Certificate2 certificado, ref string resposta)
         {
-            // The "EnviarConsultaRps" value read here is not used below; the branch is decided by
-            // "enviaConsultaRps".
-            string EnviaConsultarNfseRps = FunGenericas.BuscaComplementosConfigurador(envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item, "EnviarConsultaRps").ToLower();
-
             string xmlRetorno = "";
 
             if (FunGenericas.BuscaComplementosConfigurador(envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item, "enviaConsultaRps").Trim().ToLower().Equals("sim"))
@@ -423,10 +412,6 @@ namespace plugins
 
                     ProxyNfse proxy = new ProxyNfse(validaRaizCert, CN_SERVIDOR, CERTIFICADO_SERVIDOR, SERIAL_SERVIDOR, certificado, url.Replace("-homologa", ""));
 
-                    BasicHttpBinding binding = new BasicHttpBinding();
-                    binding.Security.Mode = BasicHttpSecurityMode.None;
-                    binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
-                    EndpointAddress ad = new EndpointAddress("https://campinagrandedosul.iss.galrino.com.br:443/iss-ws/nfseService");
                     var result = proxy.getServiceNfse().ConsultarLoteRps(xEnvio);
 
                     ms = new MemoryStream(512000);
@@ -594,17 +579,11 @@ namespace plugins
 
                 ProxyNfse proxy = new ProxyNfse(validaRaizCert, CN_SERVIDOR, CERTIFICADO_SERVIDOR, SERIAL_SERVIDOR, certificado, url.Replace("-homologa", ""));
 
-                BasicHttpBinding binding = new BasicHttpBinding();
-                binding.Security.Mode = BasicHttpSecurityMode.None;
-                binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
-                EndpointAddress ad = new EndpointAddress("https://campinagrandedosul.iss.galrino.com.br:443/iss-ws/nfseService");
                 var result = proxy.getServiceNfse().ConsultarNfseRps(xEnvio);
 
                 ms = new MemoryStream(512000);
                 xser = new XmlSerializer(typeof(nfse_galrino.ConsultarNfseRpsResposta));
-                // The proxy result is cast to the RPS reply type; any other type throws
-                // InvalidCastException here.
-                xser.Serialize(ms, (nfse_galrino.ConsultarNfseRpsResposta)result);
+                xser.Serialize(ms, result);
                 ms.Seek(0, SeekOrigin.Begin);
                 b = new byte[ms.Length];
                 ms.Read(b, 0, (int)ms.Length);
@@ -623,11 +602,9 @@ namespace plugins
             xmlDocumentRetorno.LoadXml(xmlRetorno);
             XmlNodeList compNfse = null;
             XmlNodeList listadeerros = null;
-            XmlNodeList ListaMsg = null;
             XmlNodeList resp2 = null;
             XmlNodeList resp3 = null;
             XmlNodeList resp4 = null;
-            XmlNodeList respMsg = null;
             try
             {
                 xmlDocumentRetorno.LoadXml(xmlRetorno);
@@ -640,9 +617,7 @@ namespace plugins
                 // message.
                 if (compNfse != null && compNfse.Count > 0)
                 {
-                    string respNotas = "";
-
-                    respNotas = MontaCompNfse(xmlRetorno, envio.ConsultarNfseRpsEnvio.Prestador.CpfCnpj.Item);
+                    string respNotas = MontaCompNfse(xmlRetorno, envio.ConsultarNfseRpsEnvio.Prestador.CpfCnpj.Item);
 
                     resposta = "<ConsultarNfseRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\">" + respNotas + "</ConsultarNfseRpsResposta>";
                 }
@@ -773,10 +748,6 @@ namespace plugins
 
                 ProxyNfse proxy = new ProxyNfse(validaRaizCert, CN_SERVIDOR, CERTIFICADO_SERVIDOR, SERIAL_SERVIDOR, certificado, url.Replace("-homologa", ""));
 
-                BasicHttpBinding binding = new BasicHttpBinding();
-                binding.Security.Mode = BasicHttpSecurityMode.None;
-                binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
-                EndpointAddress ad = new EndpointAddress("https://campinagrandedosul.iss.galrino.com.br:443/iss-ws/nfseService");
                 var result = proxy.getServiceNfse().ConsultarNfseFaixa(xEnvio);
 
                 ms = new MemoryStream(512000);
@@ -805,9 +776,7 @@ namespace plugins
             XmlNodeList compNfse = xmlDocumentRetorno.GetElementsByTagName("CompNfse", "*");
             if (compNfse != null && compNfse.Count > 0)
             {
-                string respNotas = "";
-
-                respNotas = MontaCompNfse(xmlRetorno, envio.ConsultarNfseFaixaEnvio.Prestador.CpfCnpj.Item);
+                string respNotas = MontaCompNfse(xmlRetorno, envio.ConsultarNfseFaixaEnvio.Prestador.CpfCnpj.Item);
               
                 resposta = "<ConsultarNfseFaixaResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaNfse>" + respNotas + "</ListaNfse></ConsultarNfseFaixaResposta>";
             }
@@ -822,14 +791,13 @@ namespace plugins
                 // precedence. Children are matched by local name, so their order does not matter.
                 if (erros != null && erros.Count > 0)
                 {
-                    var Erros = xmlDocumentRetorno.GetElementsByTagName("Erro", "*");
-                    Log.WriteLine("Erro:" + Erros.Count + "|" + Erros[0].InnerText);
+                    Log.WriteLine("Erro:" + erros.Count + "|" + erros[0].InnerText);
 
-                    if (Erros != null && Erros.Count >0)
+                    if (erros != null && erros.Count >0)
                     {
-                        for (int i = 0; i < Erros.Count; i++)
+                        for (int i = 0; i < erros.Count; i++)
                         {
-                            var erro = Erros[i];
+                            var erro = erros[i];
                             Log.WriteLine("Erro:" + erro.InnerText);
                             string erroId = "";
                             string erroMsg = "";
@@ -851,13 +819,12 @@ namespace plugins
                 {
                     if (mensagemRetornos != null && mensagemRetornos.Count >0)
                     {
-                        var MensagemRetornos = xmlDocumentRetorno.GetElementsByTagName("MensagemRetorno", "*");
-                        Log.WriteLine("MensagemRetorno:" + MensagemRetornos.Count + "|" + MensagemRetornos[0].InnerText);
-                        if (MensagemRetornos != null && MensagemRetornos.Count > 0)
+                        Log.WriteLine("MensagemRetorno:" + mensagemRetornos.Count + "|" + mensagemRetornos[0].InnerText);
+                        if (mensagemRetornos != null && mensagemRetornos.Count > 0)
                         {
-                            for (int i = 0; i < MensagemRetornos.Count; i++)
+                            for (int i = 0; i < mensagemRetornos.Count; i++)
                             {
-                                var mensRetorno = MensagemRetornos[i];
+                                var mensRetorno = mensagemRetornos[i];
                                 Log.WriteLine("erro:" + mensRetorno.InnerText);
                                 string Codigo = "";
                                 string Mensagem = "";
@@ -1011,14 +978,12 @@ namespace plugins
                 }
 
                 XmlDocument documentoXmlResposta = new XmlDocument { XmlResolver = null };
-                XmlNodeList listadeerros = null;
                 XmlNodeList resp2 = null;
                 XmlNodeList resp3 = null;
                 XmlNodeList resp4 = null;
 
                 documentoXmlResposta.LoadXml(respPref);
 
-                listadeerros = documentoXmlResposta.GetElementsByTagName("ListaMensagemRetorno", "*");
                 resp2 = documentoXmlResposta.GetElementsByTagName("Codigo", "*");
                 resp3 = documentoXmlResposta.GetElementsByTagName("Mensagem", "*");
                 resp4 = documentoXmlResposta.GetElementsByTagName("Correcao", "*");
@@ -1065,12 +1030,10 @@ namespace plugins
                 }
 
 
-                XmlNodeList inscricaoMunicipal = xmlDocumentRetorno.GetElementsByTagName("InscricaoMunicipal", "*");
                 XmlNodeList dataHora = xmlDocumentRetorno.GetElementsByTagName("DataHora", "*");
                 XmlNodeList numero = xmlDocumentRetorno.GetElementsByTagName("Numero", "*");
                 XmlNodeList codigoCancelamento = xmlDocumentRetorno.GetElementsByTagName("CodigoCancelamento", "*");
                 XmlNodeList codigoMunicipio = xmlDocumentRetorno.GetElementsByTagName("CodigoMunicipio", "*");
-                XmlNodeList Sucesso = xmlDocumentRetorno.GetElementsByTagName("Sucesso", "*");
                 XmlNodeList erroMensagem = xmlDocumentRetorno.GetElementsByTagName("ListaMensagemRetorno", "*");
 
                 // A ListaMensagemRetorno present takes precedence, and its inner XML is passed
@@ -1128,7 +1091,6 @@ namespace plugins
                 // These lookups use no namespace argument, so they only match elements in no
                 // namespace. Child positions 0, 1 and 2 are assumed to be number, series and type.
                 var identRps = documentoRetorno.GetElementsByTagName("IdentificacaoRps");
-                var infRps = documentoRetorno.GetElementsByTagName("InfDeclaracaoPrestacaoServico");
                 var numRpsConsultNfseRps = identRps[0].ChildNodes[0].InnerText;
                 var serieRps = identRps[0].ChildNodes[1].InnerText;
                 var tipoRps = identRps[0].ChildNodes[2].InnerText;
@@ -1155,7 +1117,7 @@ namespace plugins
                     sw.Close();
                     Log.WriteLine(@"Arquivo gravado no diretorio: controle\" + strCNPJ);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     Log.WriteLine(@"Erro ao gravar chave de acesso ao Arquivo!");
                 }
@@ -1176,7 +1138,7 @@ namespace plugins
                 return resposta;
                 
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 Log.WriteLine("Erro ao converter resposta da prefeitura!");
                 return "<ListaMensagemRetorno><MensagemRetorno><Codigo>E99</Codigo><Mensagem>Erro ao converter resposta da prefeitura!</Mensagem><Correcao>Verifique o Log para identificar o erro!</Correcao></MensagemRetorno></ListaMensagemRetorno>";
@@ -1279,7 +1241,7 @@ namespace plugins
             dest.LoteRps.CpfCnpj.ItemElementName = (orig.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj) ? nfse_galrino.ItemChoiceType.Cnpj : nfse_galrino.ItemChoiceType.Cpf;
             dest.LoteRps.CpfCnpj.Item = orig.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.Item;
             dest.LoteRps.InscricaoMunicipal = orig.EnviarLoteRpsEnvio.LoteRps.InscricaoMunicipal;
-            dest.LoteRps.QuantidadeRps = (int)orig.EnviarLoteRpsEnvio.LoteRps.QuantidadeRps;
+            dest.LoteRps.QuantidadeRps = orig.EnviarLoteRpsEnvio.LoteRps.QuantidadeRps;
             // The RPS array is sized from QuantidadeRps, not from the host list length. A count
             // larger than ListaRps fails on indexing, and a smaller one drops the extra RPS.
             dest.LoteRps.ListaRps = new nfse_galrino.tcDeclaracaoPrestacaoServico[dest.LoteRps.QuantidadeRps];
@@ -1625,7 +1587,7 @@ namespace plugins
                             // parse applies.
                             decimal calcValLiquido = decimal.Parse(servicoDest.ListaItensServico[qtde].ValorLiquido.ToString("############0.00").Replace(".", ","));
 
-                            if (calcValLiquido > (servicoDest.ListaItensServico[qtde].ValorLiquido + (decimal)0.1))
+                            if (calcValLiquido > (servicoDest.ListaItensServico[qtde].ValorLiquido + 0.1M))
                             {
                                 calcValLiquido = decimal.Parse(servicoDest.ListaItensServico[qtde].ValorLiquido.ToString("############0.00").Replace(",", "."));
                             }
@@ -1915,7 +1877,6 @@ namespace plugins
                     dest.Items[c] = orig.Items[j];
                     c++;
 
-                    erro = new object();
                     erro = orig.Items[j];
                 }
                 // Data de recebimento
@@ -2449,7 +2410,7 @@ namespace plugins
             inf.ConstrucaoCivil = null;
             // The Simples Nacional option is always reported as 2 in the host format, whatever the
             // provider says.
-            inf.OptanteSimplesNacional = Convert.ToSByte("2");
+            inf.OptanteSimplesNacional = 2;
             inf.RegimeEspecialTributacaoSpecified = infOrig.RegimeEspecialTributacaoSpecified;
             inf.RegimeEspecialTributacao = infOrig.RegimeEspecialTributacao;
             inf.IncentivoFiscal = infOrig.IncentivoFiscal;
@@ -2557,8 +2518,7 @@ namespace plugins
         /// </summary>
         public static bool ValidaCampotpRetPisCofins(BeltaroEnviarLoteRpsEnvio envio, ref string resposta)
         {
-            var enviarLoteRpsEnvio = envio.EnviarLoteRpsEnvio; //loteRps;
-            var infLoteRps = enviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Rps;
+            var enviarLoteRpsEnvio = envio.EnviarLoteRpsEnvio;
             var infDeclaracaoPrestacaoServico = enviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico;
 
             if (string.IsNullOrEmpty(infDeclaracaoPrestacaoServico.Servico.tpRetPisCofins))
