@@ -156,7 +156,7 @@ namespace plugins
 
                 // This must run before the proxy is built, because it fills the CN, path and
                 // serial fields the proxy constructor receives.
-                prcSetaParanIni(certificadoPrefeitura, nomeCertificado);
+                prcSetaParamIni(certificadoPrefeitura, nomeCertificado);
 
                 Log.WriteLine("CN_SERVIDOR = " + CN_SERVIDOR);
                 Log.WriteLine("CERTIFICADO_SERVIDOR " + CERTIFICADO_SERVIDOR);
@@ -195,7 +195,7 @@ namespace plugins
             // including an empty string, escapes as an exception instead of becoming an error
             // reply.
             documentoXml.LoadXml(xmlRetorno);
-            XmlNodeList resposeLoteRps = null;
+            XmlNodeList numeroLote = null;
             XmlNodeList dataRecebimento = null;
             XmlNodeList listadeerros = null;
             XmlNodeList respMsg = null;
@@ -205,7 +205,7 @@ namespace plugins
                 {
                     documentoXmlResposta.LoadXml(xmlRetorno);
 
-                    resposeLoteRps = documentoXmlResposta.GetElementsByTagName("NumeroLote", "*");
+                    numeroLote = documentoXmlResposta.GetElementsByTagName("NumeroLote", "*");
                     dataRecebimento = documentoXmlResposta.GetElementsByTagName("DataRecebimento", "*");
 
                     listadeerros = documentoXmlResposta.GetElementsByTagName("MensagemRetorno", "*");
@@ -215,7 +215,7 @@ namespace plugins
                 // A NumeroLote in the reply means the batch was accepted; only otherwise are
                 // MensagemRetorno entries looked at. When neither is present, resposta keeps
                 // whatever the caller passed in.
-                if (resposeLoteRps != null && resposeLoteRps.Count > 0)
+                if (numeroLote != null && numeroLote.Count > 0)
                 {
                     // With "enviaConsultaRps" = "sim", the protocol returned to the host is
                     // "Numero.Serie.Tipo" of the first RPS, for example "123.A.1".
@@ -229,11 +229,11 @@ namespace plugins
 
                         // The receipt date is given a midnight time part to fit the date-time
                         // format of the host schema.
-                        resposta = "<?xml version=\"1.0\" encoding=\"iso-8859-1\"?><EnviarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><NumeroLote>" + resposeLoteRps[0].InnerText + "</NumeroLote><DataRecebimento>" + dataRecebimento[0].InnerText + "T00:00:00</DataRecebimento><Protocolo>" + strProtocolo + "</Protocolo></EnviarLoteRpsResposta>";
+                        resposta = "<?xml version=\"1.0\" encoding=\"iso-8859-1\"?><EnviarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><NumeroLote>" + numeroLote[0].InnerText + "</NumeroLote><DataRecebimento>" + dataRecebimento[0].InnerText + "T00:00:00</DataRecebimento><Protocolo>" + strProtocolo + "</Protocolo></EnviarLoteRpsResposta>";
                     }
                     else
                     {
-                        resposta = "<?xml version=\"1.0\" encoding=\"iso-8859-1\"?><EnviarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><NumeroLote>" + resposeLoteRps[0].InnerText + "</NumeroLote><DataRecebimento>" + dataRecebimento[0].InnerText + "T00:00:00</DataRecebimento><Protocolo>" + resposeLoteRps[0].InnerText + "</Protocolo></EnviarLoteRpsResposta>";
+                        resposta = "<?xml version=\"1.0\" encoding=\"iso-8859-1\"?><EnviarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><NumeroLote>" + numeroLote[0].InnerText + "</NumeroLote><DataRecebimento>" + dataRecebimento[0].InnerText + "T00:00:00</DataRecebimento><Protocolo>" + numeroLote[0].InnerText + "</Protocolo></EnviarLoteRpsResposta>";
                     }
                 }
                 else
@@ -355,7 +355,7 @@ namespace plugins
 
                     certificadoPrefeitura = CarregaCertificadoPrefeitura(nomeCertificado);
 
-                    prcSetaParanIni(certificadoPrefeitura, nomeCertificado);
+                    prcSetaParamIni(certificadoPrefeitura, nomeCertificado);
                 }
                 else
                 {
@@ -401,7 +401,7 @@ namespace plugins
                 }
                 else
                 {
-                    prcSetaParanIni(certificadoPrefeitura, nomeCertificado);
+                    prcSetaParamIni(certificadoPrefeitura, nomeCertificado);
 
                     Log.WriteLine("CN_SERVIDOR = " + CN_SERVIDOR);
                     Log.WriteLine("CERTIFICADO_SERVIDOR " + CERTIFICADO_SERVIDOR);
@@ -476,18 +476,18 @@ namespace plugins
                             var chaveNFSE = chaveAcesso[0].InnerText;
                             var numeroArquivo = envio.Ambiente == "p" ? numeroNfse[0].InnerText : numeroNfse[0].InnerText.Substring(1);
                             if (numeroArquivo.Trim().Length > 11) numeroArquivo = long.Parse(numeroArquivo.Substring(4)).ToString();
-                            var strCNPJ = envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item + "." + numeroArquivo;
-                            Log.WriteLine("Chave Arq: " + strCNPJ);
+                            var nomeArquivo = envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item + "." + numeroArquivo;
+                            Log.WriteLine("Chave Arq: " + nomeArquivo);
 
                             // "controle" is a relative path, so the working directory of the host
                             // process decides where the files go.
                             if (!System.IO.Directory.Exists(@"controle"))
                                 System.IO.Directory.CreateDirectory(@"controle");
 
-                            System.IO.StreamWriter sw = new System.IO.StreamWriter(@"controle\" + strCNPJ);
+                            System.IO.StreamWriter sw = new System.IO.StreamWriter(@"controle\" + nomeArquivo);
                             sw.WriteLine(chaveNFSE);
                             sw.Close();
-                            Log.WriteLine(@"Arquivo gravado no diretorio: controle\" + strCNPJ);
+                            Log.WriteLine(@"Arquivo gravado no diretorio: controle\" + nomeArquivo);
                         }
                         catch (Exception ex)
                         {
@@ -568,7 +568,7 @@ namespace plugins
                 string nomeCertificado = FunGenericas.BuscaChaveConfigurador(envio.ConsultarNfseRpsEnvio.Prestador.CpfCnpj.Item);
                 X509Certificate2 certificadoPrefeitura = CarregaCertificadoPrefeitura(nomeCertificado);
 
-                prcSetaParanIni(certificadoPrefeitura, nomeCertificado);
+                prcSetaParamIni(certificadoPrefeitura, nomeCertificado);
 
                 Log.WriteLine("CN_SERVIDOR = " + CN_SERVIDOR);
                 Log.WriteLine("CERTIFICADO_SERVIDOR " + CERTIFICADO_SERVIDOR);
@@ -602,9 +602,9 @@ namespace plugins
             xmlDocumentRetorno.LoadXml(xmlRetorno);
             XmlNodeList compNfse = null;
             XmlNodeList listadeerros = null;
-            XmlNodeList resp2 = null;
-            XmlNodeList resp3 = null;
-            XmlNodeList resp4 = null;
+            XmlNodeList codigo = null;
+            XmlNodeList mensagem = null;
+            XmlNodeList correcao = null;
             try
             {
                 xmlDocumentRetorno.LoadXml(xmlRetorno);
@@ -626,16 +626,16 @@ namespace plugins
                     xmlDocumentRetorno.LoadXml(xmlRetorno);
                     xmlRetorno = "";
                     string strErro = "", strMsgErro = "", strMsgSolucao = "";
-                    resp2 = xmlDocumentRetorno.GetElementsByTagName("Codigo", "*");
+                    codigo = xmlDocumentRetorno.GetElementsByTagName("Codigo", "*");
                     // Indexing [0] assumes each of these elements exists; a missing one throws and
                     // is caught below as a generic error.
-                    strErro = resp2[0].InnerText;
+                    strErro = codigo[0].InnerText;
 
-                    resp3 = xmlDocumentRetorno.GetElementsByTagName("Mensagem", "*");
-                    strMsgErro = resp3[0].InnerText;
+                    mensagem = xmlDocumentRetorno.GetElementsByTagName("Mensagem", "*");
+                    strMsgErro = mensagem[0].InnerText;
 
-                    resp4 = xmlDocumentRetorno.GetElementsByTagName("Correcao", "*");
-                    strMsgSolucao = resp4[0].InnerText;
+                    correcao = xmlDocumentRetorno.GetElementsByTagName("Correcao", "*");
+                    strMsgSolucao = correcao[0].InnerText;
 
 
                     if (string.IsNullOrEmpty(strErro)) strErro = "E99";
@@ -696,7 +696,7 @@ namespace plugins
 
                 certificadoPrefeitura = CarregaCertificadoPrefeitura(nomeCertificado);
 
-                prcSetaParanIni(certificadoPrefeitura, nomeCertificado);
+                prcSetaParamIni(certificadoPrefeitura, nomeCertificado);
             }
             else
             {
@@ -737,7 +737,7 @@ namespace plugins
             }
             else
             {
-                prcSetaParanIni(certificadoPrefeitura, nomeCertificado);
+                prcSetaParamIni(certificadoPrefeitura, nomeCertificado);
 
                 Log.WriteLine("CN_SERVIDOR = " + CN_SERVIDOR);
                 Log.WriteLine("CERTIFICADO_SERVIDOR " + CERTIFICADO_SERVIDOR);
@@ -876,7 +876,7 @@ namespace plugins
 
                 certificadoPrefeitura = CarregaCertificadoPrefeitura(nomeCertificado);
 
-                prcSetaParanIni(certificadoPrefeitura, nomeCertificado);
+                prcSetaParamIni(certificadoPrefeitura, nomeCertificado);
             }
             else
             {
@@ -978,21 +978,21 @@ namespace plugins
                 }
 
                 XmlDocument documentoXmlResposta = new XmlDocument { XmlResolver = null };
-                XmlNodeList resp2 = null;
-                XmlNodeList resp3 = null;
-                XmlNodeList resp4 = null;
+                XmlNodeList codigo = null;
+                XmlNodeList mensagem = null;
+                XmlNodeList correcao = null;
 
                 documentoXmlResposta.LoadXml(respPref);
 
-                resp2 = documentoXmlResposta.GetElementsByTagName("Codigo", "*");
-                resp3 = documentoXmlResposta.GetElementsByTagName("Mensagem", "*");
-                resp4 = documentoXmlResposta.GetElementsByTagName("Correcao", "*");
+                codigo = documentoXmlResposta.GetElementsByTagName("Codigo", "*");
+                mensagem = documentoXmlResposta.GetElementsByTagName("Mensagem", "*");
+                correcao = documentoXmlResposta.GetElementsByTagName("Correcao", "*");
 
-                if (resp2 != null && resp2.Count > 0)
+                if (codigo != null && codigo.Count > 0)
                 {
                     // Only the first Codigo, Mensagem and Correcao are reported, even if several
                     // messages came back.
-                    resp = "<?xml version=\"1.0\" encoding=\"iso-8859-1\"?><CancelarNfseResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno><MensagemRetorno><Codigo>" + resp2[0].InnerText + "</Codigo><Mensagem>" + resp3[0].InnerText + "</Mensagem><Correcao>" + resp4[0].InnerText + "</Correcao></MensagemRetorno></ListaMensagemRetorno></CancelarNfseResposta>";
+                    resp = "<?xml version=\"1.0\" encoding=\"iso-8859-1\"?><CancelarNfseResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno><MensagemRetorno><Codigo>" + codigo[0].InnerText + "</Codigo><Mensagem>" + mensagem[0].InnerText + "</Mensagem><Correcao>" + correcao[0].InnerText + "</Correcao></MensagemRetorno></ListaMensagemRetorno></CancelarNfseResposta>";
                 }
                 else
                 {
@@ -1071,7 +1071,7 @@ namespace plugins
             {
                 var documentoRetorno = new XmlDocument { XmlResolver = null };
                 documentoRetorno.LoadXml(respPrefeitura);
-                string comp = "";
+                string numeroNfse = "";
                 var numero = documentoRetorno.GetElementsByTagName("Numero", "*");
 
                 if (numero != null && numero.Count > 0)
@@ -1081,9 +1081,9 @@ namespace plugins
                     // form, trimmed as cancellation trims it, also names the control file.
                     if (!FunGenericas.CarregaParamNumeroNotaPrefeitura(cnpj))
                     {
-                        comp = FunGenericas.retornaNumeroNfse(numero[0].InnerText);
+                        numeroNfse = FunGenericas.retornaNumeroNfse(numero[0].InnerText);
                     }
-                    else comp = numero[0].InnerText;
+                    else numeroNfse = numero[0].InnerText;
 
                 }
                
@@ -1091,7 +1091,7 @@ namespace plugins
                 // These lookups use no namespace argument, so they only match elements in no
                 // namespace. Child positions 0, 1 and 2 are assumed to be number, series and type.
                 var identRps = documentoRetorno.GetElementsByTagName("IdentificacaoRps");
-                var numRpsConsultNfseRps = identRps[0].ChildNodes[0].InnerText;
+                var numeroRps = identRps[0].ChildNodes[0].InnerText;
                 var serieRps = identRps[0].ChildNodes[1].InnerText;
                 var tipoRps = identRps[0].ChildNodes[2].InnerText;
 
@@ -1104,18 +1104,18 @@ namespace plugins
                     // The file name "<cnpj>.<invoice number>" must match the name
                     // ConverteCancelarNfseEnvio builds, or cancellation cannot find the key, so
                     // the number gets the same 11-character trimming.
-                    var numeroArquivo = comp;
+                    var numeroArquivo = numeroNfse;
                     if (numeroArquivo.Trim().Length > 11) numeroArquivo = long.Parse(numeroArquivo.Substring(4)).ToString();
-                    var strCNPJ = cnpj + "." + numeroArquivo;
-                    Log.WriteLine("Chave Arq: " + strCNPJ);
+                    var nomeArquivo = cnpj + "." + numeroArquivo;
+                    Log.WriteLine("Chave Arq: " + nomeArquivo);
 
                     if (!System.IO.Directory.Exists(@"controle"))
                         System.IO.Directory.CreateDirectory(@"controle");
 
-                    System.IO.StreamWriter sw = new System.IO.StreamWriter(@"controle\" + strCNPJ);
+                    System.IO.StreamWriter sw = new System.IO.StreamWriter(@"controle\" + nomeArquivo);
                     sw.WriteLine(chaveNFSE);
                     sw.Close();
-                    Log.WriteLine(@"Arquivo gravado no diretorio: controle\" + strCNPJ);
+                    Log.WriteLine(@"Arquivo gravado no diretorio: controle\" + nomeArquivo);
                 }
                 catch (Exception)
                 {
@@ -1129,9 +1129,9 @@ namespace plugins
                 // Fixed values are filled in where the reply gives none: Status 1, and 2 for both
                 // Simples Nacional and fiscal incentive. Competence and RPS date are set to the
                 // issue date at midnight.
-                var resposta = "<CompNfse><Nfse><InfNfse><Numero>" + comp + "</Numero><CodigoVerificacao>" + codigoVerificacao[0].InnerText + "</CodigoVerificacao><DataEmissao>"
+                var resposta = "<CompNfse><Nfse><InfNfse><Numero>" + numeroNfse + "</Numero><CodigoVerificacao>" + codigoVerificacao[0].InnerText + "</CodigoVerificacao><DataEmissao>"
                                + dataEmissao[0].InnerText + "T00:00:00</DataEmissao><DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico><Rps><IdentificacaoRps><Numero>"
-                               + numRpsConsultNfseRps + "</Numero><Serie>" + serieRps + "</Serie><Tipo>" + tipoRps + "</Tipo></IdentificacaoRps><DataEmissao>"
+                               + numeroRps + "</Numero><Serie>" + serieRps + "</Serie><Tipo>" + tipoRps + "</Tipo></IdentificacaoRps><DataEmissao>"
                                + dataEmissao[0].InnerText + "T00:00:00</DataEmissao> <Status>1</Status></Rps>"
                                + "<Competencia>" + dataEmissao[0].InnerText + "T00:00:00</Competencia><OptanteSimplesNacional>2</OptanteSimplesNacional><IncentivoFiscal>2</IncentivoFiscal></InfDeclaracaoPrestacaoServico></DeclaracaoPrestacaoServico></InfNfse></Nfse></CompNfse>";
 
@@ -1182,23 +1182,23 @@ namespace plugins
             var encoding = new UTF8Encoding();
             // ContentLength must be the UTF-8 byte count, not the character count, because
             // accented text takes more bytes.
-            var byt1 = encoding.GetBytes(soap);
+            var bytesSoap = encoding.GetBytes(soap);
 
             // Completando a pelo tamanho do soap
-            request.ContentLength = byt1.Length;
+            request.ContentLength = bytesSoap.Length;
 
             // Criando o envio em stream
-            Stream requestStram = request.GetRequestStream();
-            requestStram.Write(byt1, 0, byt1.Length);
-            requestStram.Close();
+            Stream requestStream = request.GetRequestStream();
+            requestStream.Write(bytesSoap, 0, bytesSoap.Length);
+            requestStream.Close();
 
             // Pegando a resposta do webservice
             var xmlRetorno = "";
 
             try
             {
-                var getResponse = request.GetResponse();
-                StreamReader stmr = new StreamReader(getResponse.GetResponseStream());
+                var response = request.GetResponse();
+                StreamReader stmr = new StreamReader(response.GetResponseStream());
                 xmlRetorno = stmr.ReadToEnd();
                 stmr.Close();
             }
@@ -1293,26 +1293,26 @@ namespace plugins
 
                 infDest.IncentivoFiscal = infOrig.IncentivoFiscal;
 
-                nfse_galrino.tcValoresDeclaracaoServico v1 = servicoDest.Valores = new nfse_galrino.tcValoresDeclaracaoServico();
-                nfsetipos.tcValoresDeclaracaoServico v2 = servicoOrig.Valores;
+                nfse_galrino.tcValoresDeclaracaoServico valoresDest = servicoDest.Valores = new nfse_galrino.tcValoresDeclaracaoServico();
+                nfsetipos.tcValoresDeclaracaoServico valoresOrig = servicoOrig.Valores;
 
-                v1.ValorDeducoes = v2.ValorDeducoes;
-                v1.ValorDeducoesSpecified = v2.ValorDeducoesSpecified;
-                v1.ValorInss = v2.ValorInss;
-                v1.ValorInssSpecified = v2.ValorInssSpecified;
-                v1.ValorIr = v2.ValorIr;
-                v1.ValorIrSpecified = v2.ValorIrSpecified;
-                v1.OutrasRetencoes = v2.OutrasRetencoes;
-                v1.OutrasRetencoesSpecified = v2.OutrasRetencoesSpecified;
+                valoresDest.ValorDeducoes = valoresOrig.ValorDeducoes;
+                valoresDest.ValorDeducoesSpecified = valoresOrig.ValorDeducoesSpecified;
+                valoresDest.ValorInss = valoresOrig.ValorInss;
+                valoresDest.ValorInssSpecified = valoresOrig.ValorInssSpecified;
+                valoresDest.ValorIr = valoresOrig.ValorIr;
+                valoresDest.ValorIrSpecified = valoresOrig.ValorIrSpecified;
+                valoresDest.OutrasRetencoes = valoresOrig.OutrasRetencoes;
+                valoresDest.OutrasRetencoesSpecified = valoresOrig.OutrasRetencoesSpecified;
 
                 //solicitação da GALRINO para que o ISS nunca seja enviado
-                v1.ValorIssSpecified = false;
+                valoresDest.ValorIssSpecified = false;
 
 
                 //logica para definir o tipo de retenção de PIS, COFINS E CSLL
-                var ValorPisOrig = v2.ValorPis;
-                var ValorCofinsOrig = v2.ValorCofins;
-                var ValorCsllOrig = v2.ValorCsll;
+                var ValorPisOrig = valoresOrig.ValorPis;
+                var ValorCofinsOrig = valoresOrig.ValorCofins;
+                var ValorCsllOrig = valoresOrig.ValorCsll;
                 // PIS and COFINS rates are read from ComplementoServicos at the RPS index i, so
                 // this array must have at least as many entries as the batch has RPS.
                 var AliquotaPisOrig = orig.ComplementoServicos[i].Servico.Valores.AliquotaPis;
@@ -1320,7 +1320,7 @@ namespace plugins
                 // The CSLL rate is not supplied by the host, so it is derived as CSLL value /
                 // service value x 100, rounded to 2 places. For example, 10.00 on 1000.00 gives
                 // 1.00. A zero service value gives a rate of 0 rather than a division error.
-                var AliquotaCsllOrig = v2.ValorServicos > 0 ? Math.Round((v2.ValorCsll * 100) / v2.ValorServicos, 2) : 0;
+                var AliquotaCsllOrig = valoresOrig.ValorServicos > 0 ? Math.Round((valoresOrig.ValorCsll * 100) / valoresOrig.ValorServicos, 2) : 0;
 
                 bool isRetidoPis = false;
                 bool isRetidoCofins = false;
@@ -1414,37 +1414,37 @@ namespace plugins
                     AliquotaCsllOrig = 0.00M;
                 }
 
-                v1.ValorPis = ValorPisOrig;
+                valoresDest.ValorPis = ValorPisOrig;
                 //ValorPisSpecified sempre vai true pq pis, conf e csll, sempre vem 0,00 se nao houver retenções
-                v1.ValorPisSpecified = true;
-                v1.AliquotaPis = AliquotaPisOrig;
-                v1.AliquotaPisSpecified = true;
-                v1.RetidoPis = isRetidoPis ? (sbyte)1 : (sbyte)2;
-                v1.RetidoPisSpecified = true;
-                v1.ValorCofins = ValorCofinsOrig;
-                v1.ValorCofinsSpecified = true;
-                v1.AliquotaCofins = AliquotaCofinsOrig;
-                v1.AliquotaCofinsSpecified = true;
-                v1.RetidoCofins = isRetidoCofins ? (sbyte)1 : (sbyte)2;
-                v1.RetidoCofinsSpecified = true;
-                v1.ValorCsll = ValorCsllOrig;
-                v1.ValorCsllSpecified = true;
-                v1.AliquotaCsll = AliquotaCsllOrig;
-                v1.AliquotaCsllSpecified = true;
-                v1.RetidoCsll = isRetidoCsll ? (sbyte)1 : (sbyte)2;
-                v1.RetidoCsllSpecified = true;
+                valoresDest.ValorPisSpecified = true;
+                valoresDest.AliquotaPis = AliquotaPisOrig;
+                valoresDest.AliquotaPisSpecified = true;
+                valoresDest.RetidoPis = isRetidoPis ? (sbyte)1 : (sbyte)2;
+                valoresDest.RetidoPisSpecified = true;
+                valoresDest.ValorCofins = ValorCofinsOrig;
+                valoresDest.ValorCofinsSpecified = true;
+                valoresDest.AliquotaCofins = AliquotaCofinsOrig;
+                valoresDest.AliquotaCofinsSpecified = true;
+                valoresDest.RetidoCofins = isRetidoCofins ? (sbyte)1 : (sbyte)2;
+                valoresDest.RetidoCofinsSpecified = true;
+                valoresDest.ValorCsll = ValorCsllOrig;
+                valoresDest.ValorCsllSpecified = true;
+                valoresDest.AliquotaCsll = AliquotaCsllOrig;
+                valoresDest.AliquotaCsllSpecified = true;
+                valoresDest.RetidoCsll = isRetidoCsll ? (sbyte)1 : (sbyte)2;
+                valoresDest.RetidoCsllSpecified = true;
 
 
 
                 // ALIQUOTA
-                if (v2 != null && v2.Aliquota > 0)
+                if (valoresOrig != null && valoresOrig.Aliquota > 0)
                 {
-                    v1.AliquotaSpecified = true;
-                    v1.Aliquota = v2.Aliquota;
+                    valoresDest.AliquotaSpecified = true;
+                    valoresDest.Aliquota = valoresOrig.Aliquota;
                 }
                 else
                 {
-                    v1.AliquotaSpecified = false;
+                    valoresDest.AliquotaSpecified = false;
                 }
 
 
@@ -1507,7 +1507,7 @@ namespace plugins
 
                             decimal quantidade = orig.ComplementoServicos[j].Quantidade;
                             decimal valorUnitario = orig.ComplementoServicos[j].ValorUnitario;
-                            decimal descIncoEcond = orig.ComplementoServicos[j].Servico.Valores.DescontoIncondicionado + orig.ComplementoServicos[j].Servico.Valores.DescontoCondicionado;
+                            decimal descontoItem = orig.ComplementoServicos[j].Servico.Valores.DescontoIncondicionado + orig.ComplementoServicos[j].Servico.Valores.DescontoCondicionado;
 
                             // With ValidaQuantidadeValorUnitario set to "sim", an item whose
                             // rounded quantity x unit price differs from its ValorServicos is sent
@@ -1517,9 +1517,9 @@ namespace plugins
                             // again.
                             if (ValidaQuantidadeValorUnitario == "sim" && Math.Round(quantidade * valorUnitario, 2) != orig.ComplementoServicos[j].Servico.Valores.ValorServicos)
                             {
-                                v1.ValorServicos = v1.ValorServicos + orig.ComplementoServicos[j].Servico.Valores.ValorServicos;
-                                v1.DescontoIncondicionado = 0;
-                                v1.DescontoCondicionado = 0;
+                                valoresDest.ValorServicos = valoresDest.ValorServicos + orig.ComplementoServicos[j].Servico.Valores.ValorServicos;
+                                valoresDest.DescontoIncondicionado = 0;
+                                valoresDest.DescontoCondicionado = 0;
 
                                 servicoDest.ListaItensServico[qtde].ValorLiquido = orig.ComplementoServicos[j].Servico.Valores.ValorServicos;
                                 servicoDest.ListaItensServico[qtde].ValorUnitario = orig.ComplementoServicos[j].Servico.Valores.ValorServicos;
@@ -1531,23 +1531,23 @@ namespace plugins
                                 // Net value = quantity x unit price - (unconditional + conditional
                                 // discount), rounded through a two-place "N2" string. For example,
                                 // 2 x 15.50 - 1.00 = 30.00.
-                                servicoDest.ListaItensServico[qtde].ValorLiquido = Convert.ToDecimal((orig.ComplementoServicos[j].Quantidade * orig.ComplementoServicos[j].ValorUnitario - descIncoEcond).ToString("N2"));
+                                servicoDest.ListaItensServico[qtde].ValorLiquido = Convert.ToDecimal((orig.ComplementoServicos[j].Quantidade * orig.ComplementoServicos[j].ValorUnitario - descontoItem).ToString("N2"));
                                 servicoDest.ListaItensServico[qtde].Quantidade = orig.ComplementoServicos[j].Quantidade;
                                 servicoDest.ListaItensServico[qtde].ValorUnitario = orig.ComplementoServicos[j].ValorUnitario;
-                                servicoDest.ListaItensServico[qtde].ValorDesconto = descIncoEcond;
+                                servicoDest.ListaItensServico[qtde].ValorDesconto = descontoItem;
                                 servicoDest.ListaItensServico[qtde].ValorDescontoSpecified = servicoDest.ListaItensServico[qtde].ValorDesconto > 0;
 
                                 // ValorServicos in the header is the running sum of the item net
                                 // values, so it only covers items whose RPS number matches this
                                 // RPS.
-                                v1.ValorServicos = v1.ValorServicos + servicoDest.ListaItensServico[qtde].ValorLiquido;
-                                v1.DescontoIncondicionado = v2.DescontoIncondicionado;
-                                v1.DescontoIncondicionadoSpecified = v2.DescontoIncondicionadoSpecified;
-                                v1.DescontoCondicionado = v2.DescontoCondicionado;
-                                v1.DescontoCondicionadoSpecified = v2.DescontoCondicionadoSpecified;
+                                valoresDest.ValorServicos = valoresDest.ValorServicos + servicoDest.ListaItensServico[qtde].ValorLiquido;
+                                valoresDest.DescontoIncondicionado = valoresOrig.DescontoIncondicionado;
+                                valoresDest.DescontoIncondicionadoSpecified = valoresOrig.DescontoIncondicionadoSpecified;
+                                valoresDest.DescontoCondicionado = valoresOrig.DescontoCondicionado;
+                                valoresDest.DescontoCondicionadoSpecified = valoresOrig.DescontoCondicionadoSpecified;
 
-                                v1.CSTPisCofins = orig.ComplementoServicos[j].Servico.Valores.CSTPisCofins;
-                                v1.CSTPisCofinsSpecified = true;
+                                valoresDest.CSTPisCofins = orig.ComplementoServicos[j].Servico.Valores.CSTPisCofins;
+                                valoresDest.CSTPisCofinsSpecified = true;
                             }
 
                             if (servicoDest.ListaItensServico[qtde].ValorLiquido != orig.ComplementoServicos[j].Servico.Valores.ValorServicos)
@@ -1574,8 +1574,8 @@ namespace plugins
 
                                     servicoDest.ListaItensServico[qtde].ValorDescontoSpecified = true;
                                     servicoDest.ListaItensServico[qtde].ValorDesconto = diferenca;
-                                    v1.DescontoIncondicionadoSpecified = true;
-                                    v1.DescontoIncondicionado += diferenca;
+                                    valoresDest.DescontoIncondicionadoSpecified = true;
+                                    valoresDest.DescontoIncondicionado += diferenca;
                                 }
 
                             }
@@ -1823,13 +1823,13 @@ namespace plugins
                     ibscbs.valores = new nfse_galrino.tcIBSCBSValores();
 
                 // Cálculo base de cálculo
-                var servicosTotal = v1.ValorServicos;
+                var servicosTotal = valoresDest.ValorServicos;
 
-                var deducoes = v1.ValorDeducoesSpecified ? v1.ValorDeducoes : 0;
+                var deducoes = valoresDest.ValorDeducoesSpecified ? valoresDest.ValorDeducoes : 0;
 
-                var descIncondicionado = v1.DescontoIncondicionadoSpecified ? v1.DescontoIncondicionado : 0;
+                var descIncondicionado = valoresDest.DescontoIncondicionadoSpecified ? valoresDest.DescontoIncondicionado : 0;
 
-                var descCondicionado = v1.DescontoCondicionadoSpecified ? v1.DescontoCondicionado : 0;
+                var descCondicionado = valoresDest.DescontoCondicionadoSpecified ? valoresDest.DescontoCondicionado : 0;
 
                 var totalDescontos = descIncondicionado + descCondicionado;
                 var baseCalculo = servicosTotal - deducoes - totalDescontos;
@@ -1959,26 +1959,26 @@ namespace plugins
                 ((nfsetipos.ConsultarLoteRpsRespostaListaNfse)dest.Item).CompNfse[0].Nfse = new nfsetipos.tcNfse();
                 ((nfsetipos.ConsultarLoteRpsRespostaListaNfse)dest.Item).CompNfse[0].Nfse.versao = "2.00";
                 ((nfsetipos.ConsultarLoteRpsRespostaListaNfse)dest.Item).CompNfse[0].Nfse.InfNfse = new nfsetipos.tcInfNfse();
-                nfse_galrino.tcInfNfse nfseDest = nfseOrig.CompNfse[0].Nfse.InfNfse;
+                nfse_galrino.tcInfNfse nfseOrigInfNfse = nfseOrig.CompNfse[0].Nfse.InfNfse;
                 nfsetipos.tcInfNfse nfse = ((nfsetipos.ConsultarLoteRpsRespostaListaNfse)dest.Item).CompNfse[0].Nfse.InfNfse;
-                ConverteNfse(nfseDest, nfse);
+                ConverteNfse(nfseOrigInfNfse, nfse);
 
-                string strNumeroNfte = nfseDest.Numero;
+                string strNumeroNfse = nfseOrigInfNfse.Numero;
 
                 // Numbers longer than 11 characters drop their first 4 characters and leading
                 // zeros. For example, "202400000123" becomes "123". The same rule is used when
                 // cancelling, so the control file names match.
-                if (strNumeroNfte.Trim().Length > 11)
-                    strNumeroNfte = long.Parse(strNumeroNfte.Substring(4)).ToString();
+                if (strNumeroNfse.Trim().Length > 11)
+                    strNumeroNfse = long.Parse(strNumeroNfse.Substring(4)).ToString();
 
                 if (!System.IO.Directory.Exists(@"controle"))
                     System.IO.Directory.CreateDirectory(@"controle");
 
 
-                string strCNPJ = cnpj + "." + strNumeroNfte;
+                string nomeArquivo = cnpj + "." + strNumeroNfse;
 
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(@"controle\" + strCNPJ);
-                sw.WriteLine(nfseDest.ChaveAcesso);
+                System.IO.StreamWriter sw = new System.IO.StreamWriter(@"controle\" + nomeArquivo);
+                sw.WriteLine(nfseOrigInfNfse.ChaveAcesso);
                 sw.Close();
             }
 
@@ -2084,11 +2084,11 @@ namespace plugins
             if (numeroNfse.Trim().Length > 11)
                 numeroNfse = long.Parse(numeroNfse.Substring(4)).ToString();
 
-            String CNPJ = orig.Pedido.InfPedidoCancelamento.IdentificacaoNfse.CpfCnpj.Item + "." + numeroNfse;
+            String nomeArquivo = orig.Pedido.InfPedidoCancelamento.IdentificacaoNfse.CpfCnpj.Item + "." + numeroNfse;
 
             // Only the first line of the file, the access key, is read. A missing file throws
             // FileNotFoundException out of this method.
-            System.IO.StreamReader sr = new System.IO.StreamReader(@"controle\" + CNPJ);
+            System.IO.StreamReader sr = new System.IO.StreamReader(@"controle\" + nomeArquivo);
 
             String chaveAcc = sr.ReadLine();
 
@@ -2146,19 +2146,19 @@ namespace plugins
 
             if (orig.Item.GetType() == typeof(nfse_galrino.tcRetCancelamento))
             {
-                nfse_galrino.tcRetCancelamento orig2 = (nfse_galrino.tcRetCancelamento)orig.Item;
+                nfse_galrino.tcRetCancelamento retCancelamentoOrig = (nfse_galrino.tcRetCancelamento)orig.Item;
 
                 // With no cancellation block, the reply is returned with no Item.
-                if (orig2.NfseCancelamento == null)
+                if (retCancelamentoOrig.NfseCancelamento == null)
                     return dest;
 
-                nfsetipos.RetCancelamento dest2 = new nfsetipos.RetCancelamento();
-                dest2.NfseCancelamento = new nfsetipos.tcCancelamentoNfse[1];
-                dest2.NfseCancelamento[0] = new nfsetipos.tcCancelamentoNfse();
-                dest2.NfseCancelamento[0].versao = "2.00";
+                nfsetipos.RetCancelamento retCancelamentoDest = new nfsetipos.RetCancelamento();
+                retCancelamentoDest.NfseCancelamento = new nfsetipos.tcCancelamentoNfse[1];
+                retCancelamentoDest.NfseCancelamento[0] = new nfsetipos.tcCancelamentoNfse();
+                retCancelamentoDest.NfseCancelamento[0].versao = "2.00";
                 nfsetipos.tcConfirmacaoCancelamento conf = new nfsetipos.tcConfirmacaoCancelamento();
 
-                nfse_galrino.tcCancelamentoNfse nfseOrig = orig2.NfseCancelamento;
+                nfse_galrino.tcCancelamentoNfse nfseOrig = retCancelamentoOrig.NfseCancelamento;
                 nfse_galrino.tcConfirmacaoCancelamento confirmacao = nfseOrig.ConfirmacaoCancelamento;
 
                 conf.Pedido = new nfsetipos.tcPedidoCancelamento();
@@ -2174,9 +2174,9 @@ namespace plugins
 
                 conf.DataHora = confirmacao.DataHora;
 
-                dest2.NfseCancelamento[0].Confirmacao = conf;
+                retCancelamentoDest.NfseCancelamento[0].Confirmacao = conf;
 
-                dest.Item = dest2;
+                dest.Item = retCancelamentoDest;
             }
 
             return dest;
@@ -2477,7 +2477,7 @@ namespace plugins
         /// assuming it starts with "CN=". For example, "CN=servidor, O=x" gives "servidor". The
         /// instance fields it sets are read by the proxy constructor.
         /// </summary>
-        private void prcSetaParanIni(X509Certificate2 certificadoPrefeitura, string nomeCertificado)
+        private void prcSetaParamIni(X509Certificate2 certificadoPrefeitura, string nomeCertificado)
         {
             CN_SERVIDOR = "";
             CERTIFICADO_SERVIDOR = "";
